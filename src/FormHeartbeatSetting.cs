@@ -1,6 +1,5 @@
 using FromReadModelTestTool;
 using FromReadModelTestTool.Handle;
-using FromReadModelTestTool.Logger;
 using FromReadModelTestTool.Reader;
 using System;
 using System.Collections.Generic;
@@ -162,7 +161,7 @@ namespace RebootbleTapTool
         {
             // The checks run in order and stop at the first failure. The shown message and the
             // focused box therefore always refer to the same field.
-            String useHalfAngleText = CommandHandle.CheckTextBoxIsFullHalfAngle(this);
+            Control useHalfAngleText = CommandHandle.CheckTextBoxIsFullHalfAngle(this);
             if (useHalfAngleText != null)
             {
                 this.SetMessage(CommandHandle.GetMessage("MESSAGES_CURRENT_INPUT",

@@ -1,4 +1,3 @@
-using RebootbleTapTool.Properties;
 
 namespace RebootbleTapTool
 {

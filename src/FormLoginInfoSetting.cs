@@ -281,7 +281,7 @@ namespace RebootbleTapTool
         private bool CheckLoginInfo()
         {
             //テキストチェック
-            string checkText = FromReadModelTestTool.Handle.CommandHandle.CheckTextBoxIsFullHalfAngle(this, null);
+            Control checkText = FromReadModelTestTool.Handle.CommandHandle.CheckTextBoxIsFullHalfAngle(this, null);
             // Any non-null result counts as a failure, whichever text box produced it.
             if (checkText != null)
             {

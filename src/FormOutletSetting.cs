@@ -350,7 +350,7 @@ namespace RebootbleTapTool
             txts.Add("tb_outletName1");
             txts.Add("tb_outletName2");
             // 全角数字字符串检查
-            String errorMsg = CommandHandle.CheckTextBoxIsFullHalfAngle(this, txts);
+            Control errorMsg = CommandHandle.CheckTextBoxIsFullHalfAngle(this, txts);
             if (errorMsg != null)
             {
                 SetMessage(CommandHandle.GetMessage("MESSAGES_CURRENT_INPUT", new object[] { CommandHandle.GetMessage("LABEL_HALF_ALPHABET_NUMBER", true) }, true));

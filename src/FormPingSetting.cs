@@ -154,7 +154,7 @@ namespace  RebootbleTapTool
             }
             catch (Exception ex)
             {
-                CommandHandle.WriteConsoleLog("FormPingSetting_Load Exception : " + ex.StackTrace + "\n" + ex.Message);
+                CommandHandle.WriteConsoleLog("FormPingSetting_Load Exception : " + ex.StackTrace + "\n" + ex.Message, false);
             }
         }
 

@@ -41,6 +41,25 @@ namespace RebootbleTapTool
         /// <summary>
         /// 新的进度条的构造函数
         /// </summary>
+        /// <summary>
+        /// 外枠の幅（FrameWidthと同じ値）
+        /// </summary>
+        public int OuterFrameWidth
+        {
+            get { return this.FrameWidth; }
+            set { this.FrameWidth = value; }
+        }
+
+        private Color troughColor = Color.White;
+        /// <summary>
+        /// 進捗が届いていない部分の色
+        /// </summary>
+        public Color TroughColor
+        {
+            get { return this.troughColor; }
+            set { this.troughColor = value; }
+        }
+
         public UpProgressBar()
         {
             //由控件自行绘制
@@ -61,6 +80,7 @@ namespace RebootbleTapTool
             // Fill width scales with Value/Maximum, minus the frame. For example, Width 200, Value
             // 50, Maximum 100 and FrameWidth 2 give 200*0.5-2 = 98 pixels.
             rect.Width = (int)((rect.Width * (((double)Value) / Maximum))) - frameWidth;
+            e.Graphics.FillRectangle(new SolidBrush(troughColor), frameWidth / 2, frameWidth / 2, this.Width - frameWidth, rect.Height);
             brush = new SolidBrush(solidColor);
             // The fill is offset by half the frame width so the frame is split evenly on both
             // sides of the bar.

@@ -1,12 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Utility;
 using System.Diagnostics;
 using System.Drawing;
-using RebootbleTapTool.Resource;
-using FromReadModelTestTool.Resource;
-using RebootbleTapTool.ProgressControl;
 using FromReadModelTestTool.Handle;
 
 namespace RebootbleTapTool.Handle
@@ -658,7 +654,7 @@ namespace RebootbleTapTool.Handle
             {// Both Invalid
                 areas = null;
             }
-            else
+            else if (_invalidOutlet.Count == 1)
             {
                 DataGridArea area = new DataGridArea();
 

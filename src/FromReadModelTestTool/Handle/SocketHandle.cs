@@ -10,7 +10,6 @@ using RebootbleTapTool;
 using FromReadModelTestTool.Reader;
 
 // Message日本語化対応_20190329_ST
-using FromReadModelTestTool.Common;
 // Message日本語化対応_20190329_ED
 
 // Productionモード対応 2019/08/02 add-str
@@ -175,6 +174,12 @@ namespace FromReadModelTestTool.Handle
         #region コンストラクタ
         public SocketHandle(string domainIp, string endPointInfo, bool isIpPortConnect)
         {
+            // Each subscription looks up the open FormToolPanel by name and throws if it is not
+            // open. Construction therefore needs that form to exist.
+            SubscriptionOnDisconnect();
+            SubscriptionOnSetMessage();
+            SubscriptionRestartTmTimeoutEvent();
+            SubscriptionGetMonitorSetting();
             // Message日本語化対応_20190329_ST
             if (endPointInfo == null)
             {
@@ -194,12 +199,6 @@ namespace FromReadModelTestTool.Handle
             // 構成情報からのDomainIPの取得に修正 2019/08/09 add-end
             this.endPointInfo = endPointInfo;
             this.isIpPortConnect = isIpPortConnect;
-            // Each subscription looks up the open FormToolPanel by name and throws if it is not
-            // open. Construction therefore needs that form to exist.
-            SubscriptionOnDisconnect();
-            SubscriptionOnSetMessage();
-            SubscriptionRestartTmTimeoutEvent();
-            SubscriptionGetMonitorSetting();
         }
         #endregion
 
