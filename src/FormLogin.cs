@@ -201,10 +201,10 @@ namespace RebootbleTapTool
                 if (e.Result == null)
                 {
                     ProgreeeBarUtil.ClosePProgreeBarFrm();
+                    isLoginCompleted = true;
                     this.Close();
                     this.Dispose();
                     this.CallLoginConnect();
-                    isLoginCompleted = true;
                 }
                 else
                 {

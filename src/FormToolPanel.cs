@@ -125,7 +125,25 @@ namespace RebootbleTapTool
         /// </summary>
         public void IsAgree()
         {
-            BeginInvoke(new Action(() => ShowChildDialog(new FormLogin())));
+            BeginInvoke(new Action(ShowLogin));
+        }
+
+        /// <summary>
+        /// The login dialog closes itself from its worker's completion, which does not end a
+        /// modal loop under Mono, so it is shown modeless over the disabled panel.
+        /// </summary>
+        private void ShowLogin()
+        {
+            FormLogin loginForm = new FormLogin();
+            showForms.Add(loginForm);
+            loginForm.FormClosed += (sender, e) =>
+            {
+                showForms.Remove(loginForm);
+                Enabled = true;
+            };
+            Enabled = false;
+            loginForm.StartPosition = FormStartPosition.CenterParent;
+            loginForm.Show(this);
         }
 
         /// <summary>
@@ -502,6 +520,8 @@ namespace RebootbleTapTool
             form.StartPosition = FormStartPosition.CenterParent;
             form.ShowDialog(this);
             showForms.Remove(form);
+            // A dialog that disables itself before closing leaves the panel disabled under Mono.
+            Enabled = true;
         }
 
         #endregion
