@@ -7,9 +7,18 @@ namespace RebootbleTapTool.Tests
 {
     /// <summary>
     /// The frame building and parsing, value conversions and input checks the jobs rest on.
+    /// Controls are made on the window's UI thread, the one thread WinForms runs on under Mono.
     /// </summary>
+    [Collection("panel")]
     public class CommandHandleTests
     {
+        private readonly PanelFixture ui;
+
+        public CommandHandleTests(PanelFixture fixture)
+        {
+            ui = fixture;
+        }
+
         [Fact]
         public void RequestFrameParsesBackWithItsCheckCode()
         {
@@ -51,6 +60,11 @@ namespace RebootbleTapTool.Tests
         [Fact]
         public void HalfWidthRulePassesAndFailsWhereItShould()
         {
+            ui.Ui(HalfWidthRule);
+        }
+
+        private void HalfWidthRule()
+        {
             using (Form form = new Form())
             {
                 TextBox name = new TextBox { Name = "tb_name", Text = " abc-1 " };
@@ -67,6 +81,11 @@ namespace RebootbleTapTool.Tests
 
         [Fact]
         public void ByteLengthRangeCountsShiftJisBytes()
+        {
+            ui.Ui(ByteLengthRange);
+        }
+
+        private void ByteLengthRange()
         {
             Assert.True(CommandHandle.CheckByteRange(new TextBox { Text = "abcdefgh" }, 8, 16));
             Assert.False(CommandHandle.CheckByteRange(new TextBox { Text = "abcdefg" }, 8, 16));

@@ -1040,12 +1040,13 @@ namespace FromReadModelTestTool.Handle
         private static void LoadFormItemMessage(Control fromControl)
         {
             // The form's own caption is translated first, then every child is visited recursively.
-            // Only Label, Button and GroupBox texts are replaced.
+            // Label, Button, GroupBox, RadioButton and CheckBox texts are replaced.
             SetFromMessage(fromControl);
             foreach (Control ctl in fromControl.Controls)
             {
                 Type type = ctl.GetType();
-                if (typeof(Label) == type || typeof(Button) == type || typeof(GroupBox) == type)
+                if (typeof(Label) == type || typeof(Button) == type || typeof(GroupBox) == type
+                    || typeof(RadioButton) == type || typeof(CheckBox) == type)
                 {
                     SetFromMessage(ctl);
                 }
