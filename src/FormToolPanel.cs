@@ -303,7 +303,7 @@ namespace RebootbleTapTool
             FillGrid(dgv_condition, monitorHandle.MonitorSetting);
             FillGrid(dgv_actionState, monitorHandle.GetActionStateDataGridViewList(MonitorHandle.SHOW_MODE_BLANK));
             FillGrid(dgv_ipState, monitorHandle.GetIpStateDataGridViewList(MonitorHandle.SHOW_MODE_BLANK));
-            PaintAreas(dgv_condition, monitorHandle.GetOutletInvalidAreas(), MonitorHandle.INVALID_BACK_COLOR);
+            PaintAreas(dgv_ipState, monitorHandle.GetOutletInvalidAreas(), MonitorHandle.INVALID_BACK_COLOR);
             PaintAreas(dgv_ipState, monitorHandle.GetIpInvalidAreas(), MonitorHandle.INVALID_BACK_COLOR);
             LoadMonitorData();
         }
@@ -326,6 +326,7 @@ namespace RebootbleTapTool
             PaintAreas(dgv_actionState, monitorHandle.ActionStateNoneAreas, MonitorHandle.STATE_NONE_BACK_COLOR);
             PaintAreas(dgv_actionState, monitorHandle.ActionStateNormalAreas, MonitorHandle.STATE_NORMAL_BACK_COLOR);
             PaintAreas(dgv_actionState, monitorHandle.ActionStateAbnormalAreas, MonitorHandle.STATE_ABNORMAL_BACK_COLOR);
+            PaintAreas(dgv_ipState, monitorHandle.GetOutletInvalidAreas(), MonitorHandle.INVALID_BACK_COLOR);
             PaintAreas(dgv_ipState, monitorHandle.GetIpInvalidAreas(), MonitorHandle.INVALID_BACK_COLOR);
             PaintAreas(dgv_ipState, monitorHandle.IpStateNoneAreas, MonitorHandle.STATE_NONE_BACK_COLOR);
             PaintAreas(dgv_ipState, monitorHandle.IpStateNormalAreas, MonitorHandle.STATE_NORMAL_BACK_COLOR);

@@ -162,6 +162,7 @@ namespace RebootbleTapTool.Tests
                 Panel.BeginInvoke(new Action(form.Close));
                 WaitClosed(form);
             }
+            WaitUntil(() => Ui(() => Panel.Enabled));
             if (LoggedIn)
             {
                 ClickButton(Panel, "bt_disconnect");
