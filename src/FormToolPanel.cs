@@ -125,25 +125,7 @@ namespace RebootbleTapTool
         /// </summary>
         public void IsAgree()
         {
-            BeginInvoke(new Action(ShowLogin));
-        }
-
-        /// <summary>
-        /// The login dialog closes itself from its worker's completion, which does not end a
-        /// modal loop under Mono, so it is shown modeless over the disabled panel.
-        /// </summary>
-        private void ShowLogin()
-        {
-            FormLogin loginForm = new FormLogin();
-            showForms.Add(loginForm);
-            loginForm.FormClosed += (sender, e) =>
-            {
-                showForms.Remove(loginForm);
-                Enabled = true;
-            };
-            Enabled = false;
-            loginForm.StartPosition = FormStartPosition.CenterParent;
-            loginForm.Show(this);
+            BeginInvoke(new Action(() => ShowChildDialog(new FormLogin())));
         }
 
         /// <summary>
@@ -515,14 +497,24 @@ namespace RebootbleTapTool
             ShowChildDialog(new FormVersionInfo());
         }
 
+        /// <summary>
+        /// Shows a dialog over the disabled panel. The dialogs close and dispose themselves from
+        /// their own handlers, which under Mono does not always end a modal loop, so they are
+        /// shown modeless.
+        /// </summary>
         private void ShowChildDialog(Form form)
         {
             showForms.Add(form);
+            // A dialog that asks for a reconnect while saving is disposed without FormClosed.
+            form.Disposed += (sender, e) =>
+            {
+                // Removed later, as FormTimeoutWarning closes the listed forms in a loop over them.
+                BeginInvoke(new Action(() => showForms.Remove(form)));
+                Enabled = true;
+            };
+            Enabled = false;
             form.StartPosition = FormStartPosition.CenterParent;
-            form.ShowDialog(this);
-            showForms.Remove(form);
-            // A dialog that disables itself before closing leaves the panel disabled under Mono.
-            Enabled = true;
+            form.Show(this);
         }
 
         #endregion

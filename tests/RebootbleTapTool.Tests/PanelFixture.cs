@@ -21,11 +21,12 @@ namespace RebootbleTapTool.Tests
         public const string Password = "password1";
         public FormToolPanel Panel { get; private set; }
         private readonly Process device;
+        private readonly Thread ui;
 
         public PanelFixture()
         {
             device = StartDevice(9090);
-            Thread ui = new Thread(() =>
+            ui = new Thread(() =>
             {
                 Panel = new FormToolPanel();
                 Application.Run(Panel);
@@ -182,10 +183,10 @@ namespace RebootbleTapTool.Tests
 
         public void Dispose()
         {
-            if (Panel != null)
-            {
-                Panel.BeginInvoke(new Action(Panel.Close));
-            }
+            // The window's thread must end before the test domain unloads, and a message loop
+            // waiting in X11 does not end by itself under Mono.
+            Panel.BeginInvoke(new Action(() => Thread.CurrentThread.Abort()));
+            ui.Join(10000);
             if (!device.HasExited)
             {
                 device.Kill();
