@@ -1706,12 +1706,12 @@ namespace FromReadModelTestTool.Handle
         }
 
         /// <summary>
-        /// Formats one log entry as "[CCMM/DD/hh mm:ss:ms] text". CC is the first two digits of the
-        /// current year on this machine, not a value from the device; in year 2024 it gives "20".
+        /// Formats one log entry as "[YYYY/MM/DD hh:mm:ss:ms] text", the year from the entry's
+        /// first two bytes.
         /// </summary>
         private string GetLogContent(string commandResault)
         {
-            GetLogData(0, 2, commandResault);
+            string year = GetLogData(0, 2, commandResault);
             string month = GetLogData(2, 1, commandResault);
             string day = GetLogData(3, 1, commandResault);
             string hour = GetLogData(4, 1, commandResault);
@@ -1725,10 +1725,10 @@ namespace FromReadModelTestTool.Handle
             {
                 return null;
             }
-            return "[" + System.DateTime.Now.Year.ToString().Substring(0, 2)
+            return "[" + year + "/"
                 + SuppleZeroByDate(month) + "/"
-                + SuppleZeroByDate(day) + "/"
-                + SuppleZeroByDate(hour) + " "
+                + SuppleZeroByDate(day) + " "
+                + SuppleZeroByDate(hour) + ":"
                 + SuppleZeroByDate(minute) + ":"
                 + SuppleZeroByDate(second) + ":"
                 + SuppleZeroByDate(millisecond) + "] " + eventCode;
