@@ -111,6 +111,9 @@ namespace RebootbleTapTool.Tests
         [Fact]
         public void WrongEntryAndSilentDeviceShowTheirMessages()
         {
+            ui.SetText(ui.Panel, "cb_ipList", "");
+            ui.ClickButton(ui.Panel, "bt_connect");
+            PanelFixture.WaitUntil(() => ui.Message == "接続先を選択してください。");
             ui.SetText(ui.Panel, "cb_ipList", "127.0.0.1:99999");
             ui.ClickButton(ui.Panel, "bt_connect");
             PanelFixture.WaitUntil(() => ui.Message.StartsWith("接続先を"));
