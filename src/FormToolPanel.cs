@@ -57,7 +57,6 @@ namespace RebootbleTapTool
             tm_monitor.Interval = int.Parse(ConfigHandle.GetConfigValue("MONITOR_REFRESH_TIME"));
             tm_msgTimer = new System.Threading.Timer(o => SetEmptyMessage(), null, -1, -1);
             tm_timeout = new System.Threading.Timer(o => BeginInvoke(new Action(ShowTimeoutWarning)), null, -1, -1);
-            InitMonitorGrids();
             ResetPanel();
         }
 
@@ -366,7 +365,9 @@ namespace RebootbleTapTool
         private void SettingMenuItem_Click(object sender, EventArgs e)
         {
             string pageFlg = ((ToolStripMenuItem)sender).Tag.ToString();
-            string[] fileNames = { null, "BaseSetting", "OutletSetting", "MonitorPingSetting", "HeartbeatMonitorSetting", "ScheduleSetting", "MailServerSetting", "MailControlSetting", "InternetSetting" };
+            string[] fileNames = { null, Constants.CONFIG_BASE_SETTING_FILE, Constants.CONFIG_OUTLET_SETTING_FILE, Constants.CONFIG_MONITOR_PING_SETTING_FILE,
+                Constants.CONFIG_HEARTBEAT_MONITOR_SETTING_FILE, Constants.CONFIG_SCHEDULE_SETTING_FILE, Constants.CONFIG_MAIL_SERVER_SETTING_FILE,
+                Constants.CONFIG_MAIL_CONTROL_SETTING_FILE, Constants.CONFIG_INTERNET_SETTING_FILE };
             string fileName = ConfigReader.GetConfigFile(fileNames[int.Parse(pageFlg)]);
             File.Delete(fileName);
             WriteConfigFile(fileName, socketHandle.GetConfigInfo(pageFlg, heartbeatSettingFlg));
