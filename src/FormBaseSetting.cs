@@ -517,7 +517,7 @@ namespace RebootbleTapTool
                {
                     this.lb_message.Text = msg;
                }
-               else
+               else if (!this.lb_message.IsDisposed)
                {
                     MonitorMessageHandler mmh = new MonitorMessageHandler(SetEmptyMessage);
                     this.lb_message.BeginInvoke(mmh, new object[] { msg });

@@ -445,6 +445,10 @@ namespace RebootbleTapTool
         ///
         private void SetEmptyMessage(String msg)
         {
+            if (this.lb_message.IsDisposed)
+            {
+                return;
+            }
             if (this.lb_message.InvokeRequired)
             {
                 MonitorMessageHandler mm_msg = new MonitorMessageHandler(this.SetEmptyMessage);
@@ -574,7 +578,7 @@ namespace RebootbleTapTool
             this.rb_heartbeatEffect.Font = new Font("Meiryo UI", 11.25F);
             this.rb_heartbeatEffect.Location = new Point(216, 23);
             this.rb_heartbeatEffect.Name = "rb_heartbeatEffect";
-            this.rb_heartbeatEffect.Size = new Size(137, 23);
+            this.rb_heartbeatEffect.Size = new Size(60, 23);
             this.rb_heartbeatEffect.TabIndex = 0;
             this.rb_heartbeatEffect.TabStop = true;
             this.rb_heartbeatEffect.Text = "LABEL_EFFECT";

@@ -284,7 +284,7 @@ namespace RebootbleTapTool
             {
                 lb_message.Text = msg;
             }
-            else
+            else if (!lb_message.IsDisposed)
             {
                 var msgHandler = new MonitorMessageHandler(SetEmptyMessage);
                 lb_message.BeginInvoke(msgHandler, new object[] { msg });

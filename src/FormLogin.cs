@@ -326,7 +326,7 @@ namespace RebootbleTapTool
             {
                 this.lb_message.Text = msg;
             }
-            else
+            else if (!lb_message.IsDisposed)
             {
                 MonitorMessageHandler d = new MonitorMessageHandler(this.SetEmptyMessage);
                 lb_message.BeginInvoke(d, new object[] { msg });

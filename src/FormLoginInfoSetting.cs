@@ -394,6 +394,10 @@ namespace RebootbleTapTool
         /// <param name="msg"></param>
         private void SetEmptyMessage(string msg)
         {
+            if (lb_message.IsDisposed)
+            {
+                return;
+            }
             //呼び出し元が異なる場合
             if (lb_message.InvokeRequired)
             {

@@ -503,7 +503,7 @@ namespace RebootbleTapTool
             {
                 lb_message.Text = msg;
             }
-            else
+            else if (!this.lb_message.IsDisposed)
             {
                 // 委托定义
                 MonitorMessageHandler uu = new MonitorMessageHandler(SetEmptyMessage);

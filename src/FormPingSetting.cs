@@ -841,7 +841,7 @@ namespace  RebootbleTapTool
             {
                 this.lb_message.Text = msg;
             }
-            else
+            else if (!this.lb_message.IsDisposed)
             {
                 MonitorMessageHandler handler = new MonitorMessageHandler(SetEmptyMessage);
                 this.lb_message.BeginInvoke(handler, new object[1] { msg });

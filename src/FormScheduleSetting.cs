@@ -1101,6 +1101,10 @@ namespace RebootbleTapTool
         /// <param name="msg">出力文言</param>
         private void SetEmptyMessage(string msg)
         {
+            if (this.lb_message.IsDisposed)
+            {
+                return;
+            }
             if (this.lb_message.InvokeRequired == true)
             {
                 MonitorMessageHandler mmh = new MonitorMessageHandler(SetEmptyMessage);

@@ -143,6 +143,7 @@ namespace RebootbleTapTool
             SetConnectedControls(true);
             SetMessage(CommandHandle.GetMessage("MESSAGES_CONNECT_SUCCEED"));
             LoadOutletInfo();
+            lb_version.Text = socketHandle.GetFirmwareSoftwareVersion();
             GetMonitorSettingByAfresh(null);
             tm_monitor.Start();
             RestartTmTimeout();
@@ -187,6 +188,7 @@ namespace RebootbleTapTool
             lb_outletState2.Text = "";
             lb_monitorType.Text = "";
             lb_monitorStartTime.Text = "";
+            lb_version.Text = "";
             InitMonitorGrids();
         }
 
@@ -280,7 +282,10 @@ namespace RebootbleTapTool
                 SetMessage(CommandHandle.GetMessage("MESSAGES_MONITOR_ACQUIRE"));
                 return;
             }
-            lb_monitorType.Text = CommandHandle.GetMessage(monitorHandle.HeartbeatEnable.Equals("1") ? "LABEL_MONITOR_HEARTBEAT" : "LABEL_MONITOR_PING");
+            bool heartbeat = monitorHandle.HeartbeatEnable.Equals("1");
+            lb_monitorType.Text = CommandHandle.GetMessage(heartbeat ? "LABEL_MONITOR_HEARTBEAT" : "LABEL_MONITOR_PING");
+            dgv_actionState.Columns[1].HeaderText = CommandHandle.GetMessage(heartbeat ? "LABEL_OUTLET_STATE" : "LABEL_REBOOT_EXECUTE_COUNT");
+            dgv_actionState.Columns[2].HeaderText = CommandHandle.GetMessage(heartbeat ? "LABEL_REBOOT_EXECUTE_COUNT" : "LABEL_MONITOR_COUNT");
             FillGrid(dgv_condition, monitorHandle.MonitorSetting);
             FillGrid(dgv_actionState, monitorHandle.GetActionStateDataGridViewList(MonitorHandle.SHOW_MODE_BLANK));
             FillGrid(dgv_ipState, monitorHandle.GetIpStateDataGridViewList(MonitorHandle.SHOW_MODE_BLANK));

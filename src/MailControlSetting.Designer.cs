@@ -67,7 +67,7 @@ namespace RebootbleTapTool
             this.rb_effect.Font = new System.Drawing.Font("Meiryo UI", 11.25F);
             this.rb_effect.Location = new System.Drawing.Point(213, 22);
             this.rb_effect.Name = "rb_effect";
-            this.rb_effect.Size = new System.Drawing.Size(137, 23);
+            this.rb_effect.Size = new System.Drawing.Size(60, 23);
             this.rb_effect.TabIndex = 0;
             this.rb_effect.TabStop = true;
             this.rb_effect.Text = "LABEL_EFFECT";

@@ -428,6 +428,10 @@ namespace RebootbleTapTool
         /// <param name="msg">メッセージ</param>
         private void SetEmptyMessage(string msg)
         {
+            if (lb_message.IsDisposed)
+            {
+                return;
+            }
             if (lb_message.InvokeRequired)
             {
                 MonitorMessageHandler mm = new MonitorMessageHandler(SetEmptyMessage);

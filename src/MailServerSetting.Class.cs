@@ -466,7 +466,7 @@ namespace RebootbleTapTool
             {
                 lb_message.Text = msg;
             }
-            else
+            else if (!lb_message.IsDisposed)
             {
                 MonitorMessageHandler setmsg = new MonitorMessageHandler(SetEmptyMessage);
                 lb_message.BeginInvoke(setmsg, new object[] { msg });

@@ -1,9 +1,11 @@
 using FromReadModelTestTool.Handle;
 using RebootbleTapTool.Handle;
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -55,11 +57,13 @@ namespace RebootbleTapTool.Tests
             ui.Login("127.0.0.1");
             Assert.Equal("サーバ", ui.Text(ui.Panel, "lb_outletName1"));
             Assert.Equal("接続しました。", ui.Message);
+            Assert.Matches(@"^1\.0\.\d+$", ui.Text(ui.Panel, "lb_version"));
             string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLog", string.Format("CommandExecution_{0:yyyyMMdd}.txt", DateTime.Now));
             Assert.Contains("POWER_CONTROL", File.ReadAllText(logFile));
             ui.ClickButton(ui.Panel, "bt_disconnect");
             PanelFixture.WaitUntil(() => !ui.LoggedIn);
             Assert.False(ui.Socket.Connected());
+            Assert.Equal("", ui.Text(ui.Panel, "lb_version"));
         }
 
         [Fact]
@@ -78,6 +82,37 @@ namespace RebootbleTapTool.Tests
             ui.WaitClosed(login);
             PanelFixture.WaitUntil(() => ui.Ui(() => ui.Field<Button>(ui.Panel, "bt_connect").Enabled));
             Assert.False(ui.LoggedIn);
+        }
+
+        [Fact]
+        public void ProgramKeepsRunningAfterTheThirdFailedLogin()
+        {
+            // The test host keeps running after an exception that no code catches (its config sets
+            // legacyUnhandledExceptionPolicy), where the program exits. So the login runs in a
+            // process of its own: Main below.
+            string program = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(typeof(MainWindowTests).Assembly.Location));
+            Process process = Process.Start(new ProcessStartInfo("mono", "\"" + program + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            });
+            bool exited = process.WaitForExit(60000);
+            if (!exited)
+            {
+                process.Kill();
+            }
+            Assert.True(exited && process.ExitCode == 0, process.StandardError.ReadToEnd());
+        }
+
+        /// <summary>The third failed login, then past the message time 接続 opens the notice again.</summary>
+        public static int Main()
+        {
+            PanelFixture fixture = new PanelFixture(false);
+            new MainWindowTests(fixture).WrongPasswordShowsItsMessageAndTheThirdFailureCloses();
+            Thread.Sleep(int.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME")) + 2000);
+            fixture.OpenLogin("127.0.0.1:9090");
+            fixture.Panel.BeginInvoke(new Action(Application.Exit));
+            return 0;
         }
 
         [Fact]

@@ -23,9 +23,13 @@ namespace RebootbleTapTool.Tests
         private readonly Process device;
         private readonly Thread ui;
 
-        public PanelFixture()
+        public PanelFixture() : this(true)
         {
-            device = StartDevice(9090);
+        }
+
+        internal PanelFixture(bool startDevice)
+        {
+            device = startDevice ? StartDevice(9090) : null;
             ui = new Thread(() =>
             {
                 Panel = new FormToolPanel();
@@ -187,7 +191,7 @@ namespace RebootbleTapTool.Tests
             // waiting in X11 does not end by itself under Mono.
             Panel.BeginInvoke(new Action(() => Thread.CurrentThread.Abort()));
             ui.Join(10000);
-            if (!device.HasExited)
+            if (device != null && !device.HasExited)
             {
                 device.Kill();
             }

@@ -1,6 +1,7 @@
 using FromReadModelTestTool.Reader;
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -145,11 +146,15 @@ namespace RebootbleTapTool.Tests
             Save(form);
             Assert.Equal("20", Device("4", "MONITOR_HEARTBEAT", "MONITOR_HEARTBEAT_SEND_INTERVAL"));
             PanelFixture.WaitUntil(() => ui.Text(ui.Panel, "lb_monitorType") == "心拍監視");
+            DataGridView actionState = ui.Field<DataGridView>(ui.Panel, "dgv_actionState");
+            Func<string[]> headers = () => ui.Ui(() => actionState.Columns.Cast<DataGridViewColumn>().Select(column => column.HeaderText).ToArray());
+            Assert.Equal(new[] { "出力", "状態", "再起動実行回数" }, headers());
             form = Open("HeartbeatSettingToolStripMenuItem", "FormHeartbeatSetting");
             Assert.Equal("20", ui.Text(form, "tb_sendInterval"));
             ui.Ui(() => ui.Field<RadioButton>(form, "rb_heartbeatInvaild").Checked = true);
             Save(form);
             PanelFixture.WaitUntil(() => ui.Text(ui.Panel, "lb_monitorType") == "ping監視");
+            Assert.Equal(new[] { "出力", "再起動実行回数", "監視回数" }, headers());
         }
 
         [Fact]
