@@ -574,7 +574,7 @@ namespace RebootbleTapTool
             // 
             // rb_heartbeatEffect
             // 
-            this.rb_heartbeatEffect.AutoSize = true;
+            this.rb_heartbeatEffect.AutoSize = false;
             this.rb_heartbeatEffect.Font = new Font("Meiryo UI", 11.25F);
             this.rb_heartbeatEffect.Location = new Point(216, 23);
             this.rb_heartbeatEffect.Name = "rb_heartbeatEffect";

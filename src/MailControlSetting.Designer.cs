@@ -63,7 +63,7 @@ namespace RebootbleTapTool
             // 
             // rb_effect
             // 
-            this.rb_effect.AutoSize = true;
+            this.rb_effect.AutoSize = false;
             this.rb_effect.Font = new System.Drawing.Font("Meiryo UI", 11.25F);
             this.rb_effect.Location = new System.Drawing.Point(213, 22);
             this.rb_effect.Name = "rb_effect";
