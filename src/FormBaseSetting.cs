@@ -134,9 +134,9 @@ namespace RebootbleTapTool
                tm_msg_interval = Interval;
 
                TimerCallback tmcb = new TimerCallback(DoClearMsg);
-               // The timer is parked straight after creation. It runs only once SetMessage
-               // restarts it, and then clears the message after MSG_REFRESH_TIME milliseconds.
-               this.tm_msgTimer = new System.Threading.Timer(tmcb, null, 0, this.tm_msg_interval);
+               // The timer is created parked. It runs only once SetMessage restarts it, and then
+               // clears the message after MSG_REFRESH_TIME milliseconds.
+               this.tm_msgTimer = new System.Threading.Timer(tmcb, null, -1, this.tm_msg_interval);
                this.tm_msgTimer.Change(-1, -1);
 
                string[] itms = GetPageInfoByConfig();
@@ -183,9 +183,8 @@ namespace RebootbleTapTool
 
                foreach (string item in items)
                {
-                    // Only the text between the first and second '=' is kept as the value. A value
-                    // containing '=' is cut short there.
-                    string[] contents = item.Split('=');
+                    // Everything after the first '=' is kept as the value.
+                    string[] contents = item.Split(new char[] { '=' }, 2);
                     if (contents[0].Equals("SYSTEM_BASE_YEAR"))
                     {
                          SYSTEM_BASE_YEAR = contents[1];

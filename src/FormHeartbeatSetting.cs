@@ -303,10 +303,9 @@ namespace RebootbleTapTool
             tm_msg_interval = int.Parse(interval);
             // メッセージ表示用タイマー
             TimerCallback msgTimerDelegate = new TimerCallback(DoClearMsg);
-            // The timer is created with due time 0 and then parked at Infinite at once, so no
-            // periodic clearing runs until SetMessage arms it. A callback that slips in before the
-            // Change only clears the label.
-            tm_msgTimer = new System.Threading.Timer(msgTimerDelegate, null, 0, tm_msg_interval);
+            // The timer is created parked at Infinite, so no clearing runs until SetMessage arms
+            // it.
+            tm_msgTimer = new System.Threading.Timer(msgTimerDelegate, null, Timeout.Infinite, tm_msg_interval);
             tm_msgTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
             String sectionName = "MONITOR_HEARTBEAT";
@@ -319,9 +318,9 @@ namespace RebootbleTapTool
         {
             foreach (String item in items)
             {
-                // Only the text between the first and second '=' is used as the value. A matched
-                // key with no '=' makes keyValue[1] throw.
-                String[] keyValue = item.Split('=');
+                // Everything after the first '=' is used as the value. A matched key with no '='
+                // makes keyValue[1] throw.
+                String[] keyValue = item.Split(new char[] { '=' }, 2);
                 if (keyValue[0].Equals("MONITOR_HEARTBEAT_ENABLE"))
                 {
                     // Values other than "1" or "0" leave both radio buttons as they were.
@@ -523,6 +522,10 @@ namespace RebootbleTapTool
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (tm_msgTimer != null))
+            {
+                tm_msgTimer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -179,9 +179,8 @@ namespace RebootbleTapTool
             // number.
             this.tm_msg_interval = int.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME"));  //タイマーを作成する(メッセージクリア用)
             TimerCallback tmo = new TimerCallback(DoClearMsg);
-            tm_msgTimer = new System.Threading.Timer(tmo, null, 0, tm_msg_interval);
-            // The timer is created and then stopped at once, so nothing is cleared until a message
-            // is shown.
+            tm_msgTimer = new System.Threading.Timer(tmo, null, -1, tm_msg_interval);
+            // The timer is created stopped, so nothing is cleared until a message is shown.
             tm_msgTimer.Change(-1, -1);  //停止
             string[] items = GetPageInfoByConfig();
             SetPageInfo(items);
@@ -227,10 +226,12 @@ namespace RebootbleTapTool
                 else if (itemParameter[0].Equals("SYSTEM_INTERNET_PORT")) {
                     tb_ipPort.Text=itemParameter[1];
                     tb_ipPortLabel.Text=itemParameter[1];
-                }else if(tb_ipPort.Text.Equals("")){
-                    tb_ipPort.Text= "9090";
-                    tb_ipPortLabel.Text="9090";
                 }
+            }
+            // A section without the port entry shows the default port.
+            if(tb_ipPort.Text.Equals("")){
+                tb_ipPort.Text= "9090";
+                tb_ipPortLabel.Text="9090";
             }
         }
 

@@ -347,7 +347,7 @@ namespace RebootbleTapTool
             this.tm_msg_interval = clearTime;
             System.Threading.TimerCallback msgDC = new System.Threading.TimerCallback(this.DoClearMsg);
             //メッセージ設定塔の実行タイマーの作成
-            this.tm_msgTimer = new System.Threading.Timer(msgDC, null, 0, this.tm_msg_interval);
+            this.tm_msgTimer = new System.Threading.Timer(msgDC, null, -1, this.tm_msg_interval);
             // The timer stays stopped until SetMessage arms it, so SetMessage needs Load to have
             // run first.
             tm_msgTimer.Change(-1, -1);
@@ -473,6 +473,10 @@ namespace RebootbleTapTool
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (tm_msgTimer != null))
+            {
+                tm_msgTimer.Dispose();
             }
             base.Dispose(disposing);
         }

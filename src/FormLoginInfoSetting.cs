@@ -151,10 +151,10 @@ namespace RebootbleTapTool
 
             //監視タイマー
             System.Threading.TimerCallback timerDelegate = new System.Threading.TimerCallback(DoClearMsg);
-            // The timer is created and then parked with Change(-1, -1), which is Timeout.Infinite
-            // for both due time and period. It stays idle until SetMessage restarts it through
+            // The timer is created parked (due time -1, Timeout.Infinite), so DoClearMsg cannot run
+            // before tm_msgTimer is assigned. It stays idle until SetMessage restarts it through
             // NewThreadMsg.
-            tm_msgTimer = new System.Threading.Timer(timerDelegate, null, 0, tm_msg_interval);
+            tm_msgTimer = new System.Threading.Timer(timerDelegate, null, -1, tm_msg_interval);
             tm_msgTimer.Change(-1, -1);
 
             LoadLoginInfo();
@@ -295,8 +295,8 @@ namespace RebootbleTapTool
                 return false;
             }
             // The old password is compared against the value loaded from SYSTEM_ACCOUNT_PW, before
-            // the new password is checked.
-            if (!this.password.Equals(tb_oldPassword.Text))
+            // the new password is checked. With none loaded, no old password matches.
+            if (!tb_oldPassword.Text.Equals(this.password))
             {
                 SetMessage(oldPwMessage);
                 tb_oldPassword.Focus();
@@ -507,6 +507,10 @@ namespace RebootbleTapTool
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (tm_msgTimer != null))
+            {
+                tm_msgTimer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -213,9 +213,9 @@ namespace RebootbleTapTool
 
             // 失败提示定时器
             TimerCallback dc = new TimerCallback(DoClearMsg);
-            this.tm_msgTimer = new Timer(dc, null, 0, this.tm_msg_interval);
-            // The timer is created with due time 0, so it is disabled at once; otherwise
-            // DoClearMsg would fire immediately. It stays idle until NewThreadMsg arms it.
+            this.tm_msgTimer = new Timer(dc, null, -1, this.tm_msg_interval);
+            // The timer is created disabled (due time -1), so DoClearMsg cannot fire before
+            // tm_msgTimer is assigned. It stays idle until NewThreadMsg arms it.
             this.tm_msgTimer.Change(-1, -1);
             // 取得配置文件内容信息
             string[] items = GetPageInfoByConfig();
@@ -262,9 +262,8 @@ namespace RebootbleTapTool
             // 拆分配置文件中数据
             foreach (string singleLine in items)
             {
-                // Only the text between the first and second '=' is taken as the value. Unknown
-                // keys are skipped.
-                signleItem = singleLine.Split('=');
+                // Everything after the first '=' is taken as the value. Unknown keys are skipped.
+                signleItem = singleLine.Split(new char[] { '=' }, 2);
                 if (signleItem[0].Equals("POWER_INTERVAL_RESTART_COUNT"))
                 {
                     tb_restartCount.Text = signleItem[1];

@@ -142,9 +142,9 @@ namespace  RebootbleTapTool
                 int interval = int.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME"));
                 tm_msg_interval = interval;
                 TimerCallback tcb = new TimerCallback(DoClearMsg);
-                // A due time of 0 lets DoClearMsg run once straight away on a thread-pool thread.
-                // The next line parks the timer until SetMessage restarts it.
-                tm_msgTimer = new System.Threading.Timer(tcb, null, 0, tm_msg_interval);
+                // A due time of -1 keeps DoClearMsg from running before tm_msgTimer is assigned.
+                // The timer stays parked until SetMessage restarts it.
+                tm_msgTimer = new System.Threading.Timer(tcb, null, -1, tm_msg_interval);
                 tm_msgTimer.Change(-1, -1);
 
                 // Keys missing from the file leave their controls at the designer defaults: empty

@@ -719,9 +719,9 @@ namespace RebootbleTapTool
             // while the form loads.
             tm_msg_interval = interval;
             System.Threading.TimerCallback cbMsg = new System.Threading.TimerCallback(DoClearMsg);
-            tm_msgTimer = new System.Threading.Timer(cbMsg, null, 0, tm_msg_interval);
-            // The timer is created and then stopped at once. Only NewThreadMsg arms it, after a
-            // message has been shown.
+            tm_msgTimer = new System.Threading.Timer(cbMsg, null, System.Threading.Timeout.Infinite, tm_msg_interval);
+            // The timer is created stopped. Only NewThreadMsg arms it, after a message has been
+            // shown.
             tm_msgTimer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
 
             string section = "SCHEDULE";

@@ -17,6 +17,10 @@ namespace RebootbleTapTool
             {
                 components.Dispose();
             }
+            if (disposing && (tm_msgTimer != null))
+            {
+                tm_msgTimer.Dispose();
+            }
             base.Dispose(disposing);
         }
 

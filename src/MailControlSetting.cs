@@ -100,9 +100,9 @@ namespace RebootbleTapTool
             nInterval = Int32.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME"));
             tm_msg_interval = nInterval;
             TimerCallback timerDelegate = new TimerCallback(DoClearMsg);
-            // The timer is created with a due time of 0 and then parked by the next line. It only
-            // fires after SetMessage arms it, and its callback runs on a thread-pool thread.
-            this.tm_msgTimer = new System.Threading.Timer(timerDelegate, null, 0, tm_msg_interval);
+            // The timer is created parked (due time -1). It only fires after SetMessage arms it,
+            // and its callback runs on a thread-pool thread.
+            this.tm_msgTimer = new System.Threading.Timer(timerDelegate, null, -1, tm_msg_interval);
             //タイマー停止
             tm_msgTimer.Change(-1, -1);
 
@@ -130,11 +130,10 @@ namespace RebootbleTapTool
         {
             foreach (string item in items)
             {
-                // Each item must have the form KEY=VALUE. Only the text between the first and
-                // second '=' becomes the value, so a value containing '=' loads cut short, and an
-                // item without '=' makes itemValue[1] throw. Unknown keys are skipped, including
-                // the *_LENGTH keys written on save.
-                string[] itemValue = item.Split('=');
+                // Each item must have the form KEY=VALUE. Everything after the first '=' becomes
+                // the value, and an item without '=' makes itemValue[1] throw. Unknown keys are
+                // skipped, including the *_LENGTH keys written on save.
+                string[] itemValue = item.Split(new char[] { '=' }, 2);
                 //メール制御アドレス１
                 if (itemValue[0].Equals("MAIL_CONTROL_ADDRESS1"))
                 {

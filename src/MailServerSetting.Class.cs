@@ -144,7 +144,7 @@ namespace RebootbleTapTool
             foreach (string str in items)
             {
                 //ID
-                data = str.Split('=');
+                data = str.Split(new char[] { '=' }, 2);
                 if (data[0].Equals("MAIL_SERVER_USERNAME"))
                 {
                     this.tb_userName.Text = data[1];
@@ -546,9 +546,9 @@ namespace RebootbleTapTool
             // there.
             this.tm_msg_interval = _interval;
             TimerCallback TimerDelegate = new TimerCallback(DoClearMsg);
-            // Created and stopped on the next line. After that, SetMessage restarts it through
-            // NewThreadMsg.
-            this.tm_msgTimer = new System.Threading.Timer(TimerDelegate, null, 0, tm_msg_interval);
+            // Created stopped (due time -1), so DoClearMsg cannot run before tm_msgTimer is
+            // assigned. SetMessage restarts it through NewThreadMsg.
+            this.tm_msgTimer = new System.Threading.Timer(TimerDelegate, null, -1, tm_msg_interval);
             // stop timer
             this.tm_msgTimer.Change(-1, -1);
             // get file setting file

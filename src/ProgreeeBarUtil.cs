@@ -96,9 +96,8 @@ namespace RebootbleTapTool
                             {
                                 progressBarFrm.progressBar1.PerformStep();
                                 // Percentage truncates toward zero, e.g. Value 7 of Maximum 9
-                                // gives 77. A Maximum of 0 divides to infinity or NaN before the
-                                // int cast.
-                                int num = (int)((((double)progressBarFrm.progressBar1.Value) / ((double)progressBarFrm.progressBar1.Maximum)) * 100.0);
+                                // gives 77. A Maximum of 0 shows 0.
+                                int num = progressBarFrm.progressBar1.Maximum == 0 ? 0 : (int)((((double)progressBarFrm.progressBar1.Value) / ((double)progressBarFrm.progressBar1.Maximum)) * 100.0);
                                 string str = "";
                                 // Leading spaces pad the label, so "   5%", "  42%" and "100%"
                                 // keep a similar width.

@@ -80,11 +80,15 @@ namespace RebootbleTapTool
             // Fill width scales with Value/Maximum, minus the frame. For example, Width 200, Value
             // 50, Maximum 100 and FrameWidth 2 give 200*0.5-2 = 98 pixels.
             rect.Width = (int)((rect.Width * (((double)Value) / Maximum))) - frameWidth;
-            e.Graphics.FillRectangle(new SolidBrush(troughColor), frameWidth / 2, frameWidth / 2, this.Width - frameWidth, rect.Height);
+            using (SolidBrush trough = new SolidBrush(troughColor))
+            {
+                e.Graphics.FillRectangle(trough, frameWidth / 2, frameWidth / 2, this.Width - frameWidth, rect.Height);
+            }
             brush = new SolidBrush(solidColor);
             // The fill is offset by half the frame width so the frame is split evenly on both
             // sides of the bar.
             e.Graphics.FillRectangle(brush, frameWidth / 2, frameWidth / 2, rect.Width, rect.Height);
+            brush.Dispose();
           
             //居中显示text
             Rectangle rectText = ClientRectangle;

@@ -194,6 +194,7 @@ namespace RebootbleTapTool.Handle
                     _heartbeatEnable = AxUtil.GetItemValueForDictionary("MONITOR_HEARTBEAT_ENABLE", heartbeatSetupInfo);
                     return true;
                 }
+                System.Threading.Thread.Sleep(requestInterval);
             }
 
             return false;
@@ -211,6 +212,7 @@ namespace RebootbleTapTool.Handle
                 {
                     return true;
                 }
+                System.Threading.Thread.Sleep(requestInterval);
             }
 
             return false;

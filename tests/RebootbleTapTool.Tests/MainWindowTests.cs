@@ -4,6 +4,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -156,6 +158,31 @@ namespace RebootbleTapTool.Tests
             ui.ClickButton(ui.Panel, "bt_connect");
             PanelFixture.WaitUntil(() => ui.Message == "機器に接続できませんでした。");
             Assert.False(ui.LoggedIn);
+        }
+
+        [Fact]
+        public void ConnectKeepsTryingUntilTheDeviceAnswers()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            TcpListener device = new TcpListener(IPAddress.Loopback, port);
+            // The first attempt and the first retry (after 500 ms) are refused; the second retry
+            // (after 1000 ms) finds the device up.
+            SocketHandle socket = new SocketHandle("127.0.0.1", "127.0.0.1:" + port, true);
+            using (new System.Threading.Timer(o => device.Start(), null, 750, -1))
+            {
+                try
+                {
+                    Assert.True(socket.Connect());
+                }
+                finally
+                {
+                    socket.Dispose("test");
+                    device.Stop();
+                }
+            }
         }
 
         [Fact]

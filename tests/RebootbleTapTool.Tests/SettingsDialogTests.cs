@@ -52,6 +52,26 @@ namespace RebootbleTapTool.Tests
             return info[section][key];
         }
 
+        private static string LogFile
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLog", string.Format("CommandExecution_{0:yyyyMMdd}.txt", DateTime.Now)); }
+        }
+
+        private static long LogLength()
+        {
+            return File.Exists(LogFile) ? new FileInfo(LogFile).Length : 0;
+        }
+
+        /// <summary>Reads what the command log gained since the given length, sharing the file with its writer.</summary>
+        private static string LogSince(long start)
+        {
+            using (FileStream stream = new FileStream(LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                stream.Position = start;
+                return new StreamReader(stream).ReadToEnd();
+            }
+        }
+
         private void Check(Form form, string name, bool value)
         {
             CheckBox box = ui.Field<CheckBox>(form, name);
@@ -188,17 +208,21 @@ namespace RebootbleTapTool.Tests
             Form form = Open("MailServerSettingToolStripMenuItem", "MailServerSetting");
             Assert.Equal("25", ui.Text(form, "tb_sendPort"));
             ui.SetText(form, "tb_userName", "tapuser");
-            ui.SetText(form, "tb_password", "mailpass");
+            ui.SetText(form, "tb_password", "mail=pass");
             ui.SetText(form, "tb_mailAddress", "tap@example.jp");
             ui.SetText(form, "tb_receiveName", "pop.example.jp");
             ui.SetText(form, "tb_sendName", "smtp.example.jp");
             ui.SetText(form, "tb_emailRetry", "0");
             ExpectError(form, "bt_setting", "メール再送回数は1～99");
             ui.SetText(form, "tb_emailRetry", "5");
+            long logStart = LogLength();
             Save(form);
             Assert.Equal("smtp.example.jp", Device("6", "MAIL_SERVER", "MAIL_SERVER_SEND_NAME"));
             form = Open("MailServerSettingToolStripMenuItem", "MailServerSetting");
             Assert.Equal("tap@example.jp", ui.Text(form, "tb_mailAddress"));
+            Assert.Equal("mail=pass", ui.Text(form, "tb_password"));
+            // The frames are logged as hex; the password's bytes must not be among them.
+            Assert.DoesNotContain("6D 61 69 6C 3D 70 61 73 73", LogSince(logStart));
         }
 
         [Fact]
@@ -226,10 +250,25 @@ namespace RebootbleTapTool.Tests
             ui.SetText(form, "tb_oncePassword", "password2");
             ExpectError(form, "bt_save", "現在のパスワードが正しくありません。");
             ui.SetText(form, "tb_oldPassword", PanelFixture.Password);
+            long logStart = LogLength();
             Save(form, "bt_save");
             Assert.Equal("password2", ui.Ui(() => ui.Socket.RequestReceiveToDataInfo("SYSTEM_ACCOUNT", "_GET", ""))["SYSTEM_ACCOUNT_PW"]);
             ui.Ui(() => ui.Panel.SetLoginInfo(PanelFixture.UserId, PanelFixture.Password));
             Assert.Equal(PanelFixture.Password, ui.Ui(() => ui.Socket.RequestReceiveToDataInfo("SYSTEM_ACCOUNT", "_GET", ""))["SYSTEM_ACCOUNT_PW"]);
+            Assert.DoesNotContain("70 61 73 73 77 6F 72 64 32", LogSince(logStart));
+
+            // A device that gave no login info leaves nothing to compare the old password with.
+            form = ui.Ui(() =>
+            {
+                FormLoginInfoSetting empty = new FormLoginInfoSetting { LoginUserInfo = null };
+                empty.Show(ui.Panel);
+                return empty;
+            });
+            ui.SetText(form, "tb_loginId", PanelFixture.UserId);
+            ui.SetText(form, "tb_oldPassword", PanelFixture.Password);
+            ui.SetText(form, "tb_newPassword", "password2");
+            ui.SetText(form, "tb_oncePassword", "password2");
+            ExpectError(form, "bt_save", "現在のパスワードが正しくありません。");
         }
 
         [Fact]

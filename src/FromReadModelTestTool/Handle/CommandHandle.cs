@@ -1039,20 +1039,21 @@ namespace FromReadModelTestTool.Handle
 
         private static void LoadFormItemMessage(Control fromControl)
         {
-            // The form's own caption is translated first, then every child is visited recursively.
-            // Label, Button, GroupBox, RadioButton and CheckBox texts are replaced.
+            // The form's or container's own caption is translated first, then its children: a
+            // child holding controls is visited recursively, and Label, Button, GroupBox,
+            // RadioButton and CheckBox texts are replaced. Each text is looked up once.
             SetFromMessage(fromControl);
             foreach (Control ctl in fromControl.Controls)
             {
                 Type type = ctl.GetType();
-                if (typeof(Label) == type || typeof(Button) == type || typeof(GroupBox) == type
+                if (ctl.Controls.Count > 0)
+                {
+                    LoadFormItemMessage(ctl);
+                }
+                else if (typeof(Label) == type || typeof(Button) == type || typeof(GroupBox) == type
                     || typeof(RadioButton) == type || typeof(CheckBox) == type)
                 {
                     SetFromMessage(ctl);
-                }
-                if (ctl.Controls != null)
-                {
-                    LoadFormItemMessage(ctl);
                 }
             }
         }

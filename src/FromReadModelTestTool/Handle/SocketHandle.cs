@@ -265,6 +265,11 @@ namespace FromReadModelTestTool.Handle
         /// </summary>
         private void ConnectCore()
         {
+            // A socket left by an earlier or failed attempt is closed before it is replaced.
+            if (clientConnect != null)
+            {
+                clientConnect.Close();
+            }
             // Create a TCP/IP  socket.
             clientConnect = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             // Binding to the configured local address with port 0 picks the network card and lets
@@ -312,7 +317,15 @@ namespace FromReadModelTestTool.Handle
                     Thread.Sleep(intervalTime);
                     ProgreeeBarUtil.SetProgreessBarValues(null);
                     CommandHandle.WriteConsoleLog("Repeat connection " + (i + 1) + " times.", outputLogFlag);
-                    ConnectCore();
+                    // A refused attempt ends this try only, so the remaining retries still run.
+                    try
+                    {
+                        ConnectCore();
+                    }
+                    catch (SocketException ex)
+                    {
+                        CommandHandle.WriteConsoleLog("Repeat connection " + (i + 1) + " failed : " + ex.Message, outputLogFlag);
+                    }
                 }
             }
             catch (Exception ex)
@@ -762,6 +775,9 @@ namespace FromReadModelTestTool.Handle
             {
                 return null;
             }
+            // アカウントとメールサーバの電文にはパスワードが含まれるため、認証と同じく送受信中はログを出力しない
+            bool outputLog = outputLogFlag;
+            outputLogFlag = outputLog && !commandKey.Equals("SYSTEM_ACCOUNT") && !commandKey.Equals("MAIL_SERVER");
             CommandHandle.WriteConsoleLog("commandText : " + commandText, outputLogFlag);
 
             // Dataがnullで返却された場合は値を上書きする 2019/08/08 add-str
@@ -769,6 +785,7 @@ namespace FromReadModelTestTool.Handle
             string receiveText = Request(commandText, out dataState, artificial);
             CommandHandle.WriteConsoleLog("receiveText : END", outputLogFlag);
             CommandHandle.WriteConsoleLog("receiveText : " + receiveText, outputLogFlag);
+            outputLogFlag = outputLog;
             // Dataがnullで返却された場合は値を上書きする 2019/08/08 add-end
             if (receiveText != null)
             {
