@@ -1,3 +1,4 @@
+using FromReadModelTestTool.Handle;
 using FromReadModelTestTool.Reader;
 using System;
 using System.IO;
@@ -222,7 +223,7 @@ namespace RebootbleTapTool.Tests
             Assert.Equal("tap@example.jp", ui.Text(form, "tb_mailAddress"));
             Assert.Equal("mail=pass", ui.Text(form, "tb_password"));
             // The frames are logged as hex; the password's bytes must not be among them.
-            Assert.DoesNotContain("6D 61 69 6C 3D 70 61 73 73", LogSince(logStart));
+            Assert.DoesNotContain(AxUtil.StringToHexTxt("mail=pass"), LogSince(logStart));
         }
 
         [Fact]
@@ -255,7 +256,7 @@ namespace RebootbleTapTool.Tests
             Assert.Equal("password2", ui.Ui(() => ui.Socket.RequestReceiveToDataInfo("SYSTEM_ACCOUNT", "_GET", ""))["SYSTEM_ACCOUNT_PW"]);
             ui.Ui(() => ui.Panel.SetLoginInfo(PanelFixture.UserId, PanelFixture.Password));
             Assert.Equal(PanelFixture.Password, ui.Ui(() => ui.Socket.RequestReceiveToDataInfo("SYSTEM_ACCOUNT", "_GET", ""))["SYSTEM_ACCOUNT_PW"]);
-            Assert.DoesNotContain("70 61 73 73 77 6F 72 64 32", LogSince(logStart));
+            Assert.DoesNotContain(AxUtil.StringToHexTxt("password2"), LogSince(logStart));
 
             // A device that gave no login info leaves nothing to compare the old password with.
             form = ui.Ui(() =>
