@@ -31,7 +31,7 @@ namespace RebootbleTapTool
         private MonitorHandle monitorHandle;
         private bool outputLogFlag = bool.Parse(ConfigHandle.GetConfigValue("COMMAND_LOG_EXPORT"));
         private int heartbeatSettingFlg = int.Parse(ConfigHandle.GetConfigValue("HEARTBEAT_SETTING_FLG"));
-        private System.Threading.Timer tm_msgTimer;
+        private System.Windows.Forms.Timer tm_msgTimer;
         private System.Threading.Timer tm_timeout;
         private int[] outletStates = new int[] { 0, 0 };
 
@@ -55,7 +55,10 @@ namespace RebootbleTapTool
             }
             HeartbeatSettingToolStripMenuItem.Visible = heartbeatSettingFlg != 0;
             tm_monitor.Interval = int.Parse(ConfigHandle.GetConfigValue("MONITOR_REFRESH_TIME"));
-            tm_msgTimer = new System.Threading.Timer(o => SetEmptyMessage(), null, -1, -1);
+            // A forms timer ticks on the window's thread, so a clear that falls due while the
+            // thread is busy cannot erase a message shown after it.
+            tm_msgTimer = new System.Windows.Forms.Timer { Interval = int.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME")) };
+            tm_msgTimer.Tick += (o, e) => { tm_msgTimer.Stop(); lb_message.Text = ""; };
             tm_timeout = new System.Threading.Timer(o => BeginInvoke(new Action(ShowTimeoutWarning)), null, -1, -1);
             ResetPanel();
         }
@@ -650,15 +653,8 @@ namespace RebootbleTapTool
                 return;
             }
             lb_message.Text = msg;
-            tm_msgTimer.Change(int.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME")), -1);
-        }
-
-        private void SetEmptyMessage()
-        {
-            if (IsHandleCreated)
-            {
-                lb_message.BeginInvoke(new Action(() => lb_message.Text = ""));
-            }
+            tm_msgTimer.Stop();
+            tm_msgTimer.Start();
         }
 
         #endregion
