@@ -226,8 +226,8 @@ namespace RebootbleTapTool
                 }
             }
             
-            // Returns true whether or not any login info was found.
-            return true;
+            // Without login info there is nothing to show, and the caller reports it.
+            return currentLoginInfo != null;
         }
 
         /// <summary>

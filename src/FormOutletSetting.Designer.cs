@@ -21,6 +21,10 @@ namespace RebootbleTapTool
             {
                 tm_msgTimer.Dispose();
             }
+            if (disposing && (tm_restartCount != null))
+            {
+                tm_restartCount.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -519,11 +519,13 @@ namespace RebootbleTapTool
         private void bt_clear1_Click(object sender, EventArgs e)
         {
             // Both clear buttons are disabled so neither outlet's clear can start during the
-            // other. The UI thread is blocked for the request plus one second.
+            // other. The UI thread is blocked for the request plus one second; clicks queued
+            // meanwhile are handled while the buttons are still disabled, so they are dropped.
             bt_clear1.Enabled = false;
             bt_clear2.Enabled = false;
             ClearOutletCount(outlet1Value, tb_restartCount1);
             Thread.Sleep(1000);
+            Application.DoEvents();
             bt_clear1.Enabled = true;
             bt_clear2.Enabled = true;
         }
@@ -546,6 +548,7 @@ namespace RebootbleTapTool
             bt_clear2.Enabled = false;
             ClearOutletCount(outlet2Value, tb_restartCount2);
             Thread.Sleep(1000);
+            Application.DoEvents();
             bt_clear1.Enabled = true;
             bt_clear2.Enabled = true;
         }
@@ -581,9 +584,12 @@ namespace RebootbleTapTool
             }
             catch (Exception ex)
             {
-                // On an exception RestartTmRestartCount is skipped, so polling remains stopped.
+                // A failed clear is shown as on a refused one, and polling resumes.
                 ProgreeeBarUtil.ClosePProgreeBarFrm();
                 CommandHandle.WriteConsoleLog("ClearOutletCount Exception : " + ex.StackTrace + "\n" + ex.Message, outputLogFlag);
+                SetEmptyMessage(CommandHandle.GetMessage("MESSAGES_EXECUTE_FAILURE", new object[] {
+                    CommandHandle.GetMessage("LABEL_REBOOT_COUNT_CLEAR",true)},true));
+                RestartTmRestartCount();
             }
         }
 

@@ -1898,11 +1898,14 @@ namespace FromReadModelTestTool.Handle
                     Thread.Sleep(100);
                     outTime += 100;
                 } while (outTime <= multicastTime);
-                clientReceive.Close();
             }
             catch (Exception ex)
             {
                 CommandHandle.WriteConsoleLog("SendMulticast Error: " + ex.StackTrace, outputLogFlag);
+            }
+            finally
+            {
+                clientReceive.Close();
             }
 
             CommandHandle.WriteConsoleLog("ReceiveMulticast End.", outputLogFlag);
