@@ -112,8 +112,9 @@ namespace RebootbleTapTool.Tests
             PanelFixture fixture = new PanelFixture(false);
             new MainWindowTests(fixture).WrongPasswordShowsItsMessageAndTheThirdFailureCloses();
             Thread.Sleep(int.Parse(ConfigHandle.GetConfigValue("MSG_REFRESH_TIME")) + 2000);
-            fixture.OpenLogin("127.0.0.1:9090");
-            fixture.Panel.BeginInvoke(new Action(Application.Exit));
+            Form login = fixture.OpenLogin("127.0.0.1:9090");
+            // The login closes first, while the window it reports to is still there.
+            fixture.Panel.Invoke(new Action(() => { login.Close(); Application.Exit(); }));
             return 0;
         }
 
