@@ -60,8 +60,7 @@ namespace RebootbleTapTool.Tests
             Assert.Equal("サーバ", ui.Text(ui.Panel, "lb_outletName1"));
             Assert.Equal("接続しました。", ui.Message);
             Assert.Matches(@"^1\.0\.\d+$", ui.Text(ui.Panel, "lb_version"));
-            string logFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLog", string.Format("CommandExecution_{0:yyyyMMdd}.txt", DateTime.Now));
-            Assert.Contains("POWER_CONTROL", File.ReadAllText(logFile));
+            Assert.Contains("POWER_CONTROL", File.ReadAllText(PanelFixture.LogFile));
             ui.ClickButton(ui.Panel, "bt_disconnect");
             PanelFixture.WaitUntil(() => !ui.LoggedIn);
             Assert.False(ui.Socket.Connected());

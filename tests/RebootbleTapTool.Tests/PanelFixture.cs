@@ -136,6 +136,12 @@ namespace RebootbleTapTool.Tests
             get { return Text(Panel, "lb_message"); }
         }
 
+        /// <summary>Today's command log, where the program writes it when COMMAND_LOG_EXPORT is on.</summary>
+        public static string LogFile
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLog", string.Format("CommandExecution_{0:yyyyMMdd}.txt", DateTime.Now)); }
+        }
+
         /// <summary>Types the address, connects, agrees to the notice and logs in.</summary>
         public Form OpenLogin(string address)
         {

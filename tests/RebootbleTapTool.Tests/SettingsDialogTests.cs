@@ -53,20 +53,15 @@ namespace RebootbleTapTool.Tests
             return info[section][key];
         }
 
-        private static string LogFile
-        {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ExecutionLog", string.Format("CommandExecution_{0:yyyyMMdd}.txt", DateTime.Now)); }
-        }
-
         private static long LogLength()
         {
-            return File.Exists(LogFile) ? new FileInfo(LogFile).Length : 0;
+            return File.Exists(PanelFixture.LogFile) ? new FileInfo(PanelFixture.LogFile).Length : 0;
         }
 
         /// <summary>Reads what the command log gained since the given length, sharing the file with its writer.</summary>
         private static string LogSince(long start)
         {
-            using (FileStream stream = new FileStream(LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (FileStream stream = new FileStream(PanelFixture.LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 stream.Position = start;
                 return new StreamReader(stream).ReadToEnd();
