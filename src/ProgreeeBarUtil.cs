@@ -59,10 +59,10 @@ namespace RebootbleTapTool
             // while the window exists.
             if (progressBarFrm.InvokeRequired)
             {
-                SetValue2 method = new SetValue2(ProgreeeBarUtil.SetMaxValue);
+                SetMaxNumber method = new SetMaxNumber(ProgreeeBarUtil.SetMaxValue);
                 progressBarFrm.BeginInvoke(method, new object[] { maxNumber });
             }
-            else if (progressBarStyle == 0)
+            else if (progressBarStyle == Constants.PROGRESS_BAR_STYLE_ORIGIN)
             {
                 progressBarFrm.progressBar1.Maximum = maxNumber;
             }
@@ -92,33 +92,33 @@ namespace RebootbleTapTool
                         // holding the new value and, for the standard bar, the label text.
                         if (values == null)
                         {
-                            if (progressBarStyle == 0)
+                            if (progressBarStyle == Constants.PROGRESS_BAR_STYLE_ORIGIN)
                             {
                                 progressBarFrm.progressBar1.PerformStep();
                                 // Percentage truncates toward zero, e.g. Value 7 of Maximum 9
                                 // gives 77. A Maximum of 0 shows 0.
-                                int num = progressBarFrm.progressBar1.Maximum == 0 ? 0 : (int)((((double)progressBarFrm.progressBar1.Value) / ((double)progressBarFrm.progressBar1.Maximum)) * 100.0);
-                                string str = "";
+                                int percent = progressBarFrm.progressBar1.Maximum == 0 ? 0 : (int)(((double)progressBarFrm.progressBar1.Value / progressBarFrm.progressBar1.Maximum) * 100.0);
+                                string padding = "";
                                 // Leading spaces pad the label, so "   5%", "  42%" and "100%"
                                 // keep a similar width.
-                                if (num < 10)
+                                if (percent < 10)
                                 {
-                                    str = "   ";
+                                    padding = "   ";
                                 }
-                                else if (num < 100)
+                                else if (percent < 100)
                                 {
-                                    str = "  ";
+                                    padding = "  ";
                                 }
-                                progressBarFrm.label1.Text = str + num + "%";
+                                progressBarFrm.label1.Text = padding + percent + "%";
                                 // Label background turns green from 80% upward and stays light
                                 // grey below.
-                                if (num < 80)
+                                if (percent < 80)
                                 {
                                     progressBarFrm.label1.BackColor = Color.FromArgb(230, 230, 230);
                                 }
                                 else
                                 {
-                                    progressBarFrm.label1.BackColor = Color.FromArgb(6, 176, 0x25);
+                                    progressBarFrm.label1.BackColor = Color.FromArgb(6, 176, 37);
                                 }
                             }
                             else
@@ -131,16 +131,16 @@ namespace RebootbleTapTool
                             // If values is not an object[], objArray is null and the resulting
                             // exception is caught and logged below.
                             object[] objArray = values as object[];
-                            int num2 = Convert.ToInt32(objArray[0]);
-                            string str2 = objArray[1].ToString();
-                            if (progressBarStyle == 0)
+                            int value = Convert.ToInt32(objArray[0]);
+                            string labelText = objArray[1].ToString();
+                            if (progressBarStyle == Constants.PROGRESS_BAR_STYLE_ORIGIN)
                             {
-                                progressBarFrm.progressBar1.Value = num2;
-                                progressBarFrm.label1.Text = str2;
+                                progressBarFrm.progressBar1.Value = value;
+                                progressBarFrm.label1.Text = labelText;
                             }
                             else
                             {
-                                progressBarFrm.ucProgressBar1.Value = num2;
+                                progressBarFrm.ucProgressBar1.Value = value;
                             }
                         }
                         // Pumps pending messages so the bar repaints even when this runs inside a
@@ -168,7 +168,7 @@ namespace RebootbleTapTool
                     {
                         progressBarFrm = new ProgressBarFrm(minNum, maxNum, step, progressBarStyle);
                     }
-                    if (progressBarStyle == 0)
+                    if (progressBarStyle == Constants.PROGRESS_BAR_STYLE_ORIGIN)
                     {
                         progressBarFrm.ucProgressBar1.Visible = false;
                         progressBarFrm.progressBar1.Visible = true;
@@ -176,12 +176,10 @@ namespace RebootbleTapTool
                     }
                     else
                     {
-                        string[] strArray;
-                        string[] strArray2;
                         progressBarFrm.ucProgressBar1.Visible = true;
                         progressBarFrm.progressBar1.Visible = false;
                         progressBarFrm.label1.Visible = false;
-                        if (int.Parse(ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_OUTER_FRAME")) == 0)
+                        if (int.Parse(ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_OUTER_FRAME")) == Constants.PROGRESS_BAR_CUSTOMIZE_OUTER_FRAME_NONE)
                         {
                             progressBarFrm.ucProgressBar1.BackColor = SystemColors.Control;
                         }
@@ -189,13 +187,10 @@ namespace RebootbleTapTool
                         {
                             string[] colorArray = ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_OUTER_FRAME_COLOR").Split(new char[] { ',' });
                             progressBarFrm.ucProgressBar1.BackColor = GetColor(colorArray);
-                            int num = int.Parse(ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_OUTER_FRAME_WIDTH"));
-                            progressBarFrm.ucProgressBar1.OuterFrameWidth = num;
+                            progressBarFrm.ucProgressBar1.OuterFrameWidth = int.Parse(ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_OUTER_FRAME_WIDTH"));
                         }
-                        strArray = ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_PROGRESS_COLOR").Split(new char[] { ',' });
-                        progressBarFrm.ucProgressBar1.SolidColor = GetColor(strArray);
-                        strArray2 = ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_BACKGROUND_COLOR").Split(new char[] { ',' });
-                        progressBarFrm.ucProgressBar1.TroughColor = GetColor(strArray2);
+                        progressBarFrm.ucProgressBar1.SolidColor = GetColor(ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_PROGRESS_COLOR").Split(new char[] { ',' }));
+                        progressBarFrm.ucProgressBar1.TroughColor = GetColor(ConfigHandle.GetConfigValue("PROGRESS_BAR_CUSTOMIZE_BACKGROUND_COLOR").Split(new char[] { ',' }));
                     }
                     // Centres the window over the parent using the parent's screen location;
                     // StartPosition must be Manual so Show keeps this location.
@@ -238,6 +233,6 @@ namespace RebootbleTapTool
 
         private delegate void SetValue(object value);
 
-        private delegate void SetValue2(int maxNumber);
+        private delegate void SetMaxNumber(int maxNumber);
     }
 }

@@ -28,9 +28,9 @@ namespace RebootbleTapTool
             ucProgressBar1.Minimum = minNum;
             ucProgressBar1.Maximum = maxNum;
             ucProgressBar1.Step = step;
-            progressBar1.Visible = style == 0;
-            label1.Visible = style == 0;
-            ucProgressBar1.Visible = style != 0;
+            progressBar1.Visible = style == Constants.PROGRESS_BAR_STYLE_ORIGIN;
+            label1.Visible = style == Constants.PROGRESS_BAR_STYLE_ORIGIN;
+            ucProgressBar1.Visible = style != Constants.PROGRESS_BAR_STYLE_ORIGIN;
         }
 
         private void InitializeComponent()
