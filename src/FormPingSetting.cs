@@ -559,7 +559,7 @@ namespace  RebootbleTapTool
         private bool CheckIpPingAdress(TextBox tb_pingAdress, CheckBox cb_effect)
         {
             //IP URL一覧のインデックス
-            int num = ((int.Parse(tb_pingAdress.Name.Substring(13, 1)) - 1) * 4) + ((int.Parse(tb_pingAdress.Name.Substring(17, 1))) - 1);
+            int addressIndex = ((int.Parse(tb_pingAdress.Name.Substring(13, 1)) - 1) * 4) + ((int.Parse(tb_pingAdress.Name.Substring(17, 1))) - 1);
 
             //未入力チェック
             if (tb_pingAdress.Text.Equals(""))
@@ -574,9 +574,9 @@ namespace  RebootbleTapTool
                 }
 
                 //IPアドレス値
-                this.ipAddressList[num] = "0.0.0.0";
+                this.ipAddressList[addressIndex] = "0.0.0.0";
                 //IPアドレスタイプ
-                this.ipAddressTypeList[num] = "1";
+                this.ipAddressTypeList[addressIndex] = "1";
             }
             else
             {
@@ -584,9 +584,9 @@ namespace  RebootbleTapTool
                 if (CommandHandle.CheckIpAddress(tb_pingAdress.Text))
                 {
                     //IPアドレス値
-                    this.ipAddressList[num] = tb_pingAdress.Text;
+                    this.ipAddressList[addressIndex] = tb_pingAdress.Text;
                     //IPアドレスタイプ
-                    this.ipAddressTypeList[num] = "0";
+                    this.ipAddressTypeList[addressIndex] = "0";
                 }
                 //URLのチェック
                 else
@@ -606,9 +606,9 @@ namespace  RebootbleTapTool
                         return false;
                     }
                     //IPアドレス値
-                    this.ipAddressList[num] = ipAddress;
+                    this.ipAddressList[addressIndex] = ipAddress;
                     //IPアドレスタイプ
-                    this.ipAddressTypeList[num] = "1";
+                    this.ipAddressTypeList[addressIndex] = "1";
                 }
             }
             return true;

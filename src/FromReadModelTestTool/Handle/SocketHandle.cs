@@ -1603,27 +1603,26 @@ namespace FromReadModelTestTool.Handle
                         {
                             getBytes = AxUtil.AccumulateByteArray(receivedBytes, getBytes);
                         }
-                        string str = AxUtil.BytesToHexString(AxUtil.Decipher(getBytes));
                         // The header is searched in the raw, undeciphered bytes. Log data that
                         // happens to contain this byte pair is taken as the frame start; if
                         // validation then fails, the loop keeps reading.
-                        long num = AxUtil.IndexeOf(getBytes, 0, AxUtil.HexStringToBytes(COMMAND_HEAD));
-                        if (num >= 0)
+                        long headIndex = AxUtil.IndexeOf(getBytes, 0, AxUtil.HexStringToBytes(COMMAND_HEAD));
+                        if (headIndex >= 0)
                         {
-                            logResult = AxUtil.MidBytes(getBytes, num);
+                            logResult = AxUtil.MidBytes(getBytes, headIndex);
                             // A frame needs more than 8 bytes before its fields are read. Bytes 2
                             // to 5 are the length counted from byte 6, and bytes 6 to 7 must be
                             // the read-log data head.
                             if (logResult.Length > 8)
                             {
                                 long logDataLength = AxUtil.BytesToInt32(AxUtil.MidBytes(logResult, 2, 4));
-                                string bcc = AxUtil.BytesToHexString(AxUtil.MidBytes(logResult, 6, 2));
+                                string dataHead = AxUtil.BytesToHexString(AxUtil.MidBytes(logResult, 6, 2));
                                 if (AxUtil.MidBytes(logResult, 6).Length == logDataLength
-                                    && bcc.Equals(COMMAND_READ_LOG)
+                                    && dataHead.Equals(COMMAND_READ_LOG)
                                     && CheckRequestResult(commandText, AxUtil.BytesToHexString(logResult)))
                                 {
-                                    logDataBytes = new byte[num];
-                                    Array.Copy(getBytes, 0, logDataBytes, 0, num);
+                                    logDataBytes = new byte[headIndex];
+                                    Array.Copy(getBytes, 0, logDataBytes, 0, headIndex);
                                     return true;
                                 }
                             }
