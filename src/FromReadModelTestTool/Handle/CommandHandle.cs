@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.IO;
 using System.Linq;
+using RebootbleTapTool;
 
 namespace FromReadModelTestTool.Handle
 {
@@ -235,7 +236,7 @@ namespace FromReadModelTestTool.Handle
         /// <returns>エラーのTextbox</returns>
         public static Control CheckTextBoxIsFullHalfAngle(Control fromControl, ArrayList ignoreList = null)
         {
-            return CheckTextBoxTextContent(fromControl, 0, ignoreList);
+            return CheckTextBoxTextContent(fromControl, Constants.CHECK_TYPE_HALF_ANGLE, ignoreList);
         }
 
         /// <summary>
@@ -245,7 +246,7 @@ namespace FromReadModelTestTool.Handle
         /// <returns>エラーのTextbox</returns>
         public static Control CheckTextBoxIsHalfAlphabetNumber(Control fromControl, ArrayList ignoreList = null)
         {
-            return CheckTextBoxTextContent(fromControl, 1, ignoreList);
+            return CheckTextBoxTextContent(fromControl, Constants.CHECK_TYPE_HALF_ALPHABET_NUMBER, ignoreList);
         }
 
         /// <summary>
@@ -312,11 +313,11 @@ namespace FromReadModelTestTool.Handle
             {
                 return true;
             }
-            if (checkType == 0)
+            if (checkType == Constants.CHECK_TYPE_HALF_ANGLE)
             {
                 return AxUtil.IsFullHalfAngle(text);
             }
-            if (1 == checkType)
+            if (checkType == Constants.CHECK_TYPE_HALF_ALPHABET_NUMBER)
             {
                 return AxUtil.IsFullHalfAlphabetNumber(text);
             }
