@@ -39,9 +39,6 @@ namespace RebootbleTapTool
         }
 
         /// <summary>
-        /// 新的进度条的构造函数
-        /// </summary>
-        /// <summary>
         /// 外枠の幅（FrameWidthと同じ値）
         /// </summary>
         public int OuterFrameWidth
@@ -50,16 +47,19 @@ namespace RebootbleTapTool
             set { this.FrameWidth = value; }
         }
 
-        private Color troughColor = Color.White;
         /// <summary>
         /// 進捗が届いていない部分の色
         /// </summary>
+        private Color troughColor = Color.White;
         public Color TroughColor
         {
             get { return this.troughColor; }
             set { this.troughColor = value; }
         }
 
+        /// <summary>
+        /// 新的进度条的构造函数
+        /// </summary>
         public UpProgressBar()
         {
             //由控件自行绘制
