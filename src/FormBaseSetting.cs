@@ -137,7 +137,6 @@ namespace RebootbleTapTool
                // The timer is created parked. It runs only once SetMessage restarts it, and then
                // clears the message after MSG_REFRESH_TIME milliseconds.
                this.tm_msgTimer = new System.Threading.Timer(tmcb, null, -1, this.tm_msg_interval);
-               this.tm_msgTimer.Change(-1, -1);
 
                string[] itms = GetPageInfoByConfig();
                // bool.Parse accepts only "True" or "False", ignoring case, and throws on anything

@@ -306,7 +306,6 @@ namespace RebootbleTapTool
             // The timer is created parked at Infinite, so no clearing runs until SetMessage arms
             // it.
             tm_msgTimer = new System.Threading.Timer(msgTimerDelegate, null, Timeout.Infinite, tm_msg_interval);
-            tm_msgTimer.Change(Timeout.Infinite, Timeout.Infinite);
 
             String sectionName = "MONITOR_HEARTBEAT";
             String[] pairedItmes = ConfigReader.GetAllItems(ConfigReader.GetConfigFile("HeartbeatMonitorSetting"), sectionName);

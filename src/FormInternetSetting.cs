@@ -181,7 +181,6 @@ namespace RebootbleTapTool
             TimerCallback tmo = new TimerCallback(DoClearMsg);
             tm_msgTimer = new System.Threading.Timer(tmo, null, -1, tm_msg_interval);
             // The timer is created stopped, so nothing is cleared until a message is shown.
-            tm_msgTimer.Change(-1, -1);  //停止
             string[] items = GetPageInfoByConfig();
             SetPageInfo(items);
             // This runs after loading so that field visibility matches the stored DHCP value.

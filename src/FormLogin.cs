@@ -350,7 +350,6 @@ namespace RebootbleTapTool
             this.tm_msgTimer = new System.Threading.Timer(msgDC, null, -1, this.tm_msg_interval);
             // The timer stays stopped until SetMessage arms it, so SetMessage needs Load to have
             // run first.
-            tm_msgTimer.Change(-1, -1);
         }
 
         /// <summary>

@@ -155,7 +155,6 @@ namespace RebootbleTapTool
             // before tm_msgTimer is assigned. It stays idle until SetMessage restarts it through
             // NewThreadMsg.
             tm_msgTimer = new System.Threading.Timer(timerDelegate, null, -1, tm_msg_interval);
-            tm_msgTimer.Change(-1, -1);
 
             LoadLoginInfo();
         }

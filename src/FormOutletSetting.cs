@@ -216,7 +216,6 @@ namespace RebootbleTapTool
             this.tm_msgTimer = new Timer(dc, null, -1, this.tm_msg_interval);
             // The timer is created disabled (due time -1), so DoClearMsg cannot fire before
             // tm_msgTimer is assigned. It stays idle until NewThreadMsg arms it.
-            this.tm_msgTimer.Change(-1, -1);
             // 取得配置文件内容信息
             string[] items = GetPageInfoByConfig();
             // 界面数据初期化

@@ -145,7 +145,6 @@ namespace  RebootbleTapTool
                 // A due time of -1 keeps DoClearMsg from running before tm_msgTimer is assigned.
                 // The timer stays parked until SetMessage restarts it.
                 tm_msgTimer = new System.Threading.Timer(tcb, null, -1, tm_msg_interval);
-                tm_msgTimer.Change(-1, -1);
 
                 // Keys missing from the file leave their controls at the designer defaults: empty
                 // text, unchecked, nothing selected.

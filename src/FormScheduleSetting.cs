@@ -722,7 +722,6 @@ namespace RebootbleTapTool
             tm_msgTimer = new System.Threading.Timer(cbMsg, null, System.Threading.Timeout.Infinite, tm_msg_interval);
             // The timer is created stopped. Only NewThreadMsg arms it, after a message has been
             // shown.
-            tm_msgTimer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
 
             string section = "SCHEDULE";
             // All items of the SCHEDULE section are read from the same file that

@@ -103,8 +103,6 @@ namespace RebootbleTapTool
             // The timer is created parked (due time -1). It only fires after SetMessage arms it,
             // and its callback runs on a thread-pool thread.
             this.tm_msgTimer = new System.Threading.Timer(timerDelegate, null, -1, tm_msg_interval);
-            //タイマー停止
-            tm_msgTimer.Change(-1, -1);
 
             string[] items = this.GetPageInfoByConfig();
             this.SetPageInfo(items);

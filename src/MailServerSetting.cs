@@ -549,8 +549,6 @@ namespace RebootbleTapTool
             // Created stopped (due time -1), so DoClearMsg cannot run before tm_msgTimer is
             // assigned. SetMessage restarts it through NewThreadMsg.
             this.tm_msgTimer = new System.Threading.Timer(TimerDelegate, null, -1, tm_msg_interval);
-            // stop timer
-            this.tm_msgTimer.Change(-1, -1);
             // get file setting file
             string[] _sourceItems = GetPageInfoByConfig();
 
